@@ -1,0 +1,43 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
+using System.Globalization;
+
+namespace Alvatec.Innovacion.Movilidad.Sol.Employee.Models.Converters
+{
+    /// <summary>
+    /// Reads and writes dates as text, e.g. 05/03/2024T08:30:00.
+    /// </summary>
+    public class AlvatecDateTimeConverter : DateTimeConverterBase
+    {
+        private const string DefaultQueryDateTimeFormat = "dd'/'MM'/'yyyy'T'HH':'mm':'ss";
+
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            if (reader.Value == null)
+            {
+                return null;
+            }
+
+            var parseSucceeded = DateTime.TryParseExact(
+                reader.Value.ToString(),
+                DefaultQueryDateTimeFormat,
+                CultureInfo.CurrentCulture,
+                DateTimeStyles.AssumeLocal,
+                out var date);
+
+            // When parsing fails, null is returned. For a non-nullable DateTime, Newtonsoft then
+            // leaves the default value.
+            return parseSucceeded
+                ? date
+                : null as DateTime?;
+        }
+
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            // Formatted with the current culture. A null value is not handled in this cast.
+            var s = ((DateTime)value).ToString(DefaultQueryDateTimeFormat);
+            writer.WriteValue(s);
+        }
+    }
+}

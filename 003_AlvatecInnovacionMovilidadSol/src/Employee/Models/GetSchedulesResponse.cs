@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+using Alvatec.Innovacion.Movilidad.Sol.Employee.Models.Base;
+using System.Collections.Generic;
+
+namespace Alvatec.Innovacion.Movilidad.Sol.Employee.Models
+{
+    /// <summary>
+    /// May be null if the server omits the list.
+    /// </summary>
+    public class GetSchedulesResponse : ResponseBase
+    {
+        [JsonProperty("citaciones")]
+        public IEnumerable<ScheduleDto> Schedules { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Models.Orders
+{
+    /// <summary>
+    /// Adds no fields, so a result holds only what ResponseBase carries.
+    /// </summary>
+    public class AddSupplyOrderResponse : Models.Base.ResponseBase
+    {
+        public AddSupplyOrderResponse()
+        {
+        }
+    }
+}
