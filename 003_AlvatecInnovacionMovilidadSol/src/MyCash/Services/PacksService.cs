@@ -1,6 +1,5 @@
 using Alvatec.Innovacion.Movilidad.Core.Services.Abstractions;
 using Alvatec.Innovacion.Movilidad.Crosscutting.Exceptions;
-using Alvatec.Innovacion.Movilidad.Crosscutting.IOC;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Abstractions;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Models.Orders;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Services.Base;

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Models.Orders
+{
+    public class SupplyResponse : Models.Base.ResponseBase
+    {
+        [JsonProperty("supplies")]
+        public List<SupplyDto> Supplies { get; set; }
+    }
+}
