@@ -52,7 +52,7 @@ public static class AppBuilderExtensions
         _ = builder.ConfigureLifecycleEvents(events =>
             events.AddAndroid(platform => platform.OnCreate((activity, _) =>
             {
-                _ = FirebaseApp.InitializeApp(activity);
+                FirebaseApp.InitializeApp(activity);
             })));
 
         return builder;
