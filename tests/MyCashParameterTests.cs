@@ -1,9 +1,8 @@
 using System;
 using System.Net.Http;
-using System.Threading;
 using System.Threading.Tasks;
-using Alvatec.Innovacion.Movilidad.Core.Services.Abstractions;
 using Alvatec.Innovacion.Movilidad.Crosscutting.Exceptions;
+using Alvatec.Innovacion.Movilidad.MAUI.Common.Platforms.Android.Services;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Models;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Models.Orders;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Models.SearchEmployee;
@@ -14,27 +13,11 @@ namespace Alvatec.Innovacion.Movilidad.Tests;
 
 public class MyCashParameterTests
 {
-    private sealed class RecordingHandler : HttpClientHandler
-    {
-        public int Sent { get; private set; }
-
-        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-        {
-            Sent++;
-            throw new InvalidOperationException("sent");
-        }
-    }
-
-    private sealed class Online : ICheckConnectivityService
-    {
-        public Task<bool> HasInternetConnection() => Task.FromResult(true);
-    }
-
     [Fact]
     public async Task Each_call_reports_its_first_missing_parameter_before_sending()
     {
-        var handler = new RecordingHandler();
-        var online = new Online();
+        var handler = new ScriptedHandler(() => throw new InvalidOperationException("sent"));
+        var online = new CheckConnectivityService(new MauiHost.FakeConnectivity());
         var currencies = new CurrenciesService(handler, online);
         var faults = new FaultsService(handler, online);
         var packs = new PacksService(handler, online);
