@@ -1,3 +1,4 @@
+using Alvatec.Innovacion.Movilidad.Example;
 using Alvatec.Innovacion.Movilidad.Core.Services.Abstractions;
 using Alvatec.Innovacion.Movilidad.MAUI.Common;
 using Alvatec.Innovacion.Movilidad.MAUI.Common.Animations.Popups;
@@ -25,7 +26,37 @@ public class MauiCommonTests
 {
     private readonly List<string> _log = [];
 
-    public MauiCommonTests() => MauiHost.Init();
+    public MauiCommonTests() => DeviceHost.Install();
+
+    /// <summary>
+    /// Gives an element the app's services, where MAUI looks up its animation manager.
+    /// </summary>
+    private sealed class HostHandler(IServiceProvider services) : IElementHandler
+    {
+        public IMauiContext? MauiContext { get; } = new MauiContext(services);
+
+        public object? PlatformView => null;
+
+        public IElement? VirtualView { get; private set; }
+
+        public void SetMauiContext(IMauiContext mauiContext)
+        {
+        }
+
+        public void SetVirtualView(IElement view) => VirtualView = view;
+
+        public void UpdateValue(string property)
+        {
+        }
+
+        public void Invoke(string command, object? args = null)
+        {
+        }
+
+        public void DisconnectHandler()
+        {
+        }
+    }
 
     private sealed class LoggingViewModel(string name, List<string> log, bool handlesBack = false) : ViewModelPopupBase
     {
@@ -87,7 +118,7 @@ public class MauiCommonTests
         var mauiApp = MauiApp.CreateBuilder().UseCommon().Build();
         var shell = new ShellBase();
         shell.Items.Add(new ShellContent { Content = new ViewBase(new LoggingViewModel("main", _log)) { Content = new Label() } });
-        var app = new HostApplication(shell) { Handler = new MauiHost.HostHandler(mauiApp.Services) };
+        var app = new HostApplication(shell) { Handler = new HostHandler(mauiApp.Services) };
         ((IApplication)app).CreateWindow(null);
         await Until(() => _log.Contains("main appearing"));
         _log.Clear();
@@ -101,7 +132,7 @@ public class MauiCommonTests
     public async Task UseCommon_registers_services_checks_the_network_and_names_the_barrel()
     {
         var builder = MauiApp.CreateBuilder().UseCommon();
-        var connectivity = new MauiHost.FakeConnectivity();
+        var connectivity = new DeviceHost.NetworkState();
         builder.Services.AddSingleton<IConnectivity>(connectivity);
         var services = builder.Build().Services;
 
@@ -110,7 +141,7 @@ public class MauiCommonTests
         connectivity.NetworkAccess = NetworkAccess.ConstrainedInternet;
         Assert.False(await check.HasInternetConnection());
 
-        Assert.Equal(MauiHost.PackageName, Barrel.ApplicationId);
+        Assert.Equal(DeviceHost.PackageName, Barrel.ApplicationId);
         Assert.Same(Barrel.Current, services.GetRequiredService<IBarrel>());
         Assert.IsType<NavigationService>(services.GetRequiredService<INavigationService>());
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Alvatec.Innovacion.Movilidad.Example;
 using Alvatec.Innovacion.Movilidad.Crosscutting.Exceptions;
 using Alvatec.Innovacion.Movilidad.MAUI.Common.Platforms.Android.Services;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Models;
@@ -17,7 +18,7 @@ public class MyCashParameterTests
     public async Task Each_call_reports_its_first_missing_parameter_before_sending()
     {
         var handler = new ScriptedHandler(() => throw new InvalidOperationException("sent"));
-        var online = new CheckConnectivityService(new MauiHost.FakeConnectivity());
+        var online = new CheckConnectivityService(new DeviceHost.NetworkState());
         var currencies = new CurrenciesService(handler, online);
         var faults = new FaultsService(handler, online);
         var packs = new PacksService(handler, online);

@@ -1,4 +1,5 @@
 using System.Net;
+using Alvatec.Innovacion.Movilidad.Example;
 using Alvatec.Innovacion.Movilidad.Crosscutting.Exceptions;
 using Alvatec.Innovacion.Movilidad.MAUI.Common.Platforms.Android.Services;
 using Alvatec.Innovacion.Movilidad.Sol.Employee.Models;
@@ -18,7 +19,7 @@ public class SolFailureTests
     public async Task Without_internet_nothing_is_sent()
     {
         var handler = new ScriptedHandler(() => new HttpResponseMessage(HttpStatusCode.OK));
-        var offline = new CheckConnectivityService(new MauiHost.FakeConnectivity { NetworkAccess = NetworkAccess.Local });
+        var offline = new CheckConnectivityService(new DeviceHost.NetworkState { NetworkAccess = NetworkAccess.Local });
 
         await Assert.ThrowsAsync<NoInternetException>(() => new AccountService(handler, offline).Login(new LoginRequest("http://127.0.0.1:9", "ES", "1") { Username = "E1001", Password = "x" }));
         await Assert.ThrowsAsync<NoInternetException>(() => new CurrenciesService(handler, offline).GetAll(new CurrencyRequest(new RequestParameters("http://127.0.0.1:9", "ES", new Token("t")))));
@@ -45,7 +46,7 @@ public class SolFailureTests
     [Fact]
     public async Task Statuses_and_transport_failures_map_to_their_exceptions()
     {
-        var online = new CheckConnectivityService(new MauiHost.FakeConnectivity());
+        var online = new CheckConnectivityService(new DeviceHost.NetworkState());
         var request = new CurrencyRequest(new RequestParameters("http://127.0.0.1:9/", "ES", new Token("t")));
         Task Call(HttpStatusCode status) =>
             new CurrenciesService(new ScriptedHandler(() => new HttpResponseMessage(status) { Content = new StringContent("backend said no") }), online).GetAll(request);

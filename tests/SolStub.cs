@@ -1,4 +1,5 @@
 using System.Net.Http.Json;
+using Alvatec.Innovacion.Movilidad.Example;
 using Alvatec.Innovacion.Movilidad.MAUI.Common.Platforms.Android.Services;
 using Alvatec.Innovacion.Movilidad.Sol.MyCash.Models;
 using Microsoft.AspNetCore.Builder;
@@ -21,7 +22,7 @@ internal sealed class SolStub : IAsyncDisposable
 
     public string BaseUrl { get; }
 
-    public MauiHost.FakeConnectivity Connectivity { get; } = new();
+    public DeviceHost.NetworkState Connectivity { get; } = new();
 
     public CheckConnectivityService Check { get; }
 

@@ -1,29 +1,23 @@
 using System.Reflection;
-using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel;
-using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Networking;
 
-namespace Alvatec.Innovacion.Movilidad.Tests;
+namespace Alvatec.Innovacion.Movilidad.Example;
 
 /// <summary>
-/// The host's part that a device does for a MAUI app: a dispatcher, the package name, the network
-/// state and a handler that hands MAUI's own services to the pages.
+/// Stand-ins for what a device gives a MAUI app: a dispatcher, the app's package name (AppInfo
+/// has no public setter, so it is set through its internal SetCurrent) and the network state.
 /// </summary>
-internal static class MauiHost
+public static class DeviceHost
 {
-    public const string PackageName = "com.alvatec.movilidad.tests";
+    public const string PackageName = "com.alvatec.movilidad.example";
 
-    static MauiHost()
+    public static void Install()
     {
         DispatcherProvider.SetCurrent(new InlineDispatcherProvider());
         var appInfo = DispatchProxy.Create<IAppInfo, AppInfoProxy>();
         typeof(AppInfo).GetMethod("SetCurrent", BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, [appInfo]);
-    }
-
-    public static void Init()
-    {
     }
 
     public class AppInfoProxy : DispatchProxy
@@ -33,7 +27,7 @@ internal static class MauiHost
             : targetMethod.ReturnType.IsValueType ? Activator.CreateInstance(targetMethod.ReturnType) : null;
     }
 
-    public sealed class FakeConnectivity : IConnectivity
+    public sealed class NetworkState : IConnectivity
     {
         public NetworkAccess NetworkAccess { get; set; } = NetworkAccess.Internet;
 
@@ -49,6 +43,9 @@ internal static class MauiHost
         public IDispatcher? GetForCurrentThread() => _dispatcher;
     }
 
+    /// <summary>
+    /// Runs what is dispatched on the calling thread.
+    /// </summary>
     private sealed class InlineDispatcher : IDispatcher
     {
         public bool IsDispatchRequired => false;
@@ -66,35 +63,5 @@ internal static class MauiHost
         }
 
         public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
-    }
-
-    /// <summary>
-    /// Gives an element the app's services, where MAUI looks up its animation manager.
-    /// </summary>
-    public sealed class HostHandler(IServiceProvider services) : IElementHandler
-    {
-        public IMauiContext? MauiContext { get; } = new MauiContext(services);
-
-        public object? PlatformView => null;
-
-        public IElement? VirtualView { get; private set; }
-
-        public void SetMauiContext(IMauiContext mauiContext)
-        {
-        }
-
-        public void SetVirtualView(IElement view) => VirtualView = view;
-
-        public void UpdateValue(string property)
-        {
-        }
-
-        public void Invoke(string command, object? args = null)
-        {
-        }
-
-        public void DisconnectHandler()
-        {
-        }
     }
 }
