@@ -17,12 +17,10 @@ internal sealed class SolStub : IAsyncDisposable
     {
         _app = app;
         BaseUrl = app.Urls.First();
-        Check = new CheckConnectivityService(Connectivity);
+        Check = new CheckConnectivityService(new DeviceHost.NetworkState());
     }
 
     public string BaseUrl { get; }
-
-    public DeviceHost.NetworkState Connectivity { get; } = new();
 
     public CheckConnectivityService Check { get; }
 
