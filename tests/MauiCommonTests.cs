@@ -62,7 +62,13 @@ public class MauiCommonTests
     {
         public override void OnAppearing() => log.Add(name + " appearing");
 
-        public override void OnDisappearing() => log.Add(name + " disappearing");
+        public int DisappearingThread { get; private set; }
+
+        public override void OnDisappearing()
+        {
+            DisappearingThread = Environment.CurrentManagedThreadId;
+            log.Add(name + " disappearing");
+        }
 
         public override bool OnBackButtonPressed() => handlesBack;
     }
@@ -196,8 +202,12 @@ public class MauiCommonTests
         var popup = new PopupViewBase(new LoggingViewModel("popup", _log)) { Animation = new LoggingAnimation(_log), Content = new Label() };
         Assert.Equal(["preparing 0.8"], _log);
         var (shell, route) = await StartShell(popup);
+        var main = (LoggingViewModel)shell.CurrentPage.BindingContext;
 
-        await shell.GoToAsync(route);
+        var mainThread = Environment.CurrentManagedThreadId;
+        var navigation = shell.GoToAsync(route);
+        Assert.Equal(mainThread, main.DisappearingThread);
+        await navigation;
         await Until(() => _log.Contains("appearing 1"));
         await shell.GoToAsync("..");
         await Until(() => _log.Contains("main appearing"));

@@ -8,7 +8,7 @@ internal static class AppDispatcher
     {
         if (IsMainThread)
         {
-            _ = Task.Run(action);
+            action();
         }
         else
         {

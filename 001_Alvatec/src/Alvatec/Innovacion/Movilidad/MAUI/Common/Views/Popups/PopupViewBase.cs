@@ -8,6 +8,10 @@ public class PopupViewBase : ViewBase
 {
     private readonly ViewModelPopupBase _viewModel;
 
+#if ANDROID
+    private static bool _isPopupMapped;
+#endif
+
     public static readonly BindableProperty CloseOnBackgroundTappedProperty =
         BindableProperty.Create(nameof(CloseOnBackgroundTapped), typeof(bool), typeof(PopupViewBase), true, BindingMode.OneWay);
 
@@ -41,18 +45,23 @@ public class PopupViewBase : ViewBase
         _viewModel = viewmodel;
 
 #if ANDROID
-        Microsoft.Maui.Handlers.PageHandler.Mapper.AppendToMapping("PopupCustomization", (handler, view) =>
+        // The mapper is global: it is given the mapping once, for every popup.
+        if (!_isPopupMapped)
         {
-            if (!ReferenceEquals(view, this))
+            _isPopupMapped = true;
+            Microsoft.Maui.Handlers.PageHandler.Mapper.AppendToMapping("PopupCustomization", (handler, view) =>
             {
-                return;
-            }
+                if (view is not PopupViewBase popup)
+                {
+                    return;
+                }
 
-            handler.PlatformView.Click += (sender, e) =>
-            {
-                OnBackgroundTapped();
-            };
-        });
+                handler.PlatformView.Click += (sender, e) =>
+                {
+                    popup.OnBackgroundTapped();
+                };
+            });
+        }
 #endif
     }
 
