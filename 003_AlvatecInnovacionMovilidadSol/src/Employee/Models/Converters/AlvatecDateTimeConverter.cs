@@ -22,7 +22,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.Employee.Models.Converters
             var parseSucceeded = DateTime.TryParseExact(
                 reader.Value.ToString(),
                 DefaultQueryDateTimeFormat,
-                CultureInfo.CurrentCulture,
+                CultureInfo.InvariantCulture,
                 DateTimeStyles.AssumeLocal,
                 out var date);
 
@@ -35,8 +35,8 @@ namespace Alvatec.Innovacion.Movilidad.Sol.Employee.Models.Converters
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            // Formatted with the current culture. A null value is not handled in this cast.
-            var s = ((DateTime)value).ToString(DefaultQueryDateTimeFormat);
+            // Formatted in the Gregorian calendar that the server uses. A null value is not handled in this cast.
+            var s = ((DateTime)value).ToString(DefaultQueryDateTimeFormat, CultureInfo.InvariantCulture);
             writer.WriteValue(s);
         }
     }

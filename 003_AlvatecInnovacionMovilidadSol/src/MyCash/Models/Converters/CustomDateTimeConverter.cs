@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Converters;
+using System.Globalization;
 
 namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Models.Converters
 {
@@ -15,6 +16,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Models.Converters
         {
             // Used for both writing and parsing; a null or empty format falls back to ISO layout.
             DateTimeFormat = format;
+            Culture = CultureInfo.InvariantCulture;
         }
     }
 }
