@@ -40,10 +40,10 @@ namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Services
 
             // The two query forms differ only in the parameter name. A badge search replaces this
             // one rather than adding to it.
-            var queryString = "v1/employee?registry=" + request.Employee + "&countryCode=" + request.CountryCode;
+            var queryString = SearchEndpoint + "?registry=" + request.Employee + "&countryCode=" + request.CountryCode;
             if (request.Type == SearchEmployeeRequestType.WorkBadge)
             {
-                queryString = "v1/employee?workBadge=" + request.Employee + "&countryCode=" + request.CountryCode;
+                queryString = SearchEndpoint + "?workBadge=" + request.Employee + "&countryCode=" + request.CountryCode;
             }
 
             // Employee and Type are marked JsonIgnore, so the query string is the only place the
@@ -62,7 +62,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Services
             }
 
             // For example, Code "A12" with an empty Plate gives "v1/vehicle?code=A12".
-            var queryString = string.IsNullOrEmpty(request.Plate) ? $"v1/vehicle?code={request.Code}" : $"v1/vehicle?plate={request.Plate}";
+            var queryString = string.IsNullOrEmpty(request.Plate) ? $"{SearchFleetEndpoint}?code={request.Code}" : $"{SearchFleetEndpoint}?plate={request.Plate}";
 
             return await HttpCall<SearchFleetResponse, SearchFleetRequest>(HttpMethod.Get, queryString, request).ConfigureAwait(false);
         }
