@@ -36,8 +36,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.Employee.Models.Converters
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
             // Formatted in the Gregorian calendar that the server uses. A null value is not handled in this cast.
-            var s = ((DateTime)value).ToString(DefaultQueryDateTimeFormat, CultureInfo.InvariantCulture);
-            writer.WriteValue(s);
+            writer.WriteValue(((DateTime)value).ToString(DefaultQueryDateTimeFormat, CultureInfo.InvariantCulture));
         }
     }
 }

@@ -103,7 +103,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.Employee.Services.Base
                             // commas and is empty when there are none.
                             if (!result.Success)
                             {
-                                throw new ServiceException(string.Join(",", (result as ResponseBase)?.Errors?.Select(p => p.Message) ?? Enumerable.Empty<string>()));
+                                throw new ServiceException(string.Join(",", result.Errors?.Select(p => p.Message) ?? Enumerable.Empty<string>()));
                             }
 
                             return result;

@@ -39,8 +39,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Services.Base
         /// </summary>
         protected async Task<TResponse> HttpCall<TResponse, TRequest>(HttpMethod httpMethod, string endpoint, TRequest request) where TResponse : ResponseBase where TRequest : RequestBase
         {
-            var isConnected = await _checkConnectivityService.HasInternetConnection();
-            if (isConnected == false)
+            if (!await _checkConnectivityService.HasInternetConnection())
             {
                 throw new NoInternetException("NoInternetException");
             }
@@ -56,7 +55,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Services.Base
                 client.AddAcceptEncoding();
                 // Requests that are not AuthorizedRequestBase pass a null token, and the extension
                 // throws on that, so every request type routed here has to be authorized.
-                client.AddAuthorizationHeadersAndAcceptLanguage(((request as AuthorizedRequestBase)?.Token), RequestBase.AcceptLanguage);
+                client.AddAuthorizationHeadersAndAcceptLanguage((request as AuthorizedRequestBase)?.Token, RequestBase.AcceptLanguage);
 
                 client.DefaultRequestHeaders.Add(Origin, Mobile);
 
@@ -99,7 +98,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Services.Base
                 // becomes an empty response, so it is not raised as an error.
                 if (request is SearchFleetRequest && response.StatusCode == HttpStatusCode.BadRequest)
                 {
-                    return (new SearchFleetResponse()) as TResponse;
+                    return new SearchFleetResponse() as TResponse;
                 }
 
                 await HandleHttpStatusCode(response, url, client, serializedRequest);
@@ -126,7 +125,7 @@ namespace Alvatec.Innovacion.Movilidad.Sol.MyCash.Services.Base
 
                         // The message is the error messages joined with commas. When Errors is
                         // null, the ServiceException message is empty.
-                        var message = string.Join(",", deserializedObject?.Errors?.Select(p => p.Message) ?? Enumerable.Empty<string>());
+                        var message = string.Join(",", deserializedObject.Errors?.Select(p => p.Message) ?? Enumerable.Empty<string>());
                         throw new ServiceException(message);
                     }
                     return deserializedObject;
