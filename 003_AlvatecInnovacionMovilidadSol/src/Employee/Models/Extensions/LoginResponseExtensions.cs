@@ -24,18 +24,18 @@ namespace Alvatec.Innovacion.Movilidad.Sol.Employee.Models.Extensions
             }
 
             // A non-digit character throws FormatException from int.Parse.
-            var fs = loginResponse.Functionalities.Select(p => int.Parse(p.ToString())).ToList();
+            var states = loginResponse.Functionalities.Select(p => int.Parse(p.ToString())).ToList();
 
             return new Features
             {
-                Schedules = GetFeatureState(fs[0]),
-                Absence = GetFeatureState(fs[1]),
-                Delay = GetFeatureState(fs[2]),
-                NonLaborDayAvailability = GetFeatureState(fs[3]),
-                MyContacts = GetFeatureState(fs[4]),
-                UpdateUserInfo = GetFeatureState(fs[5]),
-                ChangePassword = GetFeatureState(fs[6]),
-                ChangePanicPassword = GetFeatureState(fs[7])
+                Schedules = GetFeatureState(states[0]),
+                Absence = GetFeatureState(states[1]),
+                Delay = GetFeatureState(states[2]),
+                NonLaborDayAvailability = GetFeatureState(states[3]),
+                MyContacts = GetFeatureState(states[4]),
+                UpdateUserInfo = GetFeatureState(states[5]),
+                ChangePassword = GetFeatureState(states[6]),
+                ChangePanicPassword = GetFeatureState(states[7])
             };
         }
 
