@@ -26,32 +26,32 @@ public class MyCashParameterTests
         var ratings = new RatingsService(handler, online);
         var search = new SearchEmployeeService(handler, online);
         var orders = new OrdersService(handler, online);
-        var p = new RequestParameters("http://127.0.0.1:9", null, new Token("t"));
+        var parameters = new RequestParameters("http://127.0.0.1:9", null, new Token("t"));
         var noToken = new RequestParameters("http://127.0.0.1:9", "ES", null);
 
         var cases = new (Func<Task> Call, string Message)[]
         {
-            (() => currencies.GetAll(new CurrencyRequest(p)), "Parameter CountryCode is required"),
+            (() => currencies.GetAll(new CurrencyRequest(parameters)), "Parameter CountryCode is required"),
             (() => currencies.GetDenomination(new DenominationRequest(noToken)), "Parameter CurrencyId is required"),
             (() => faults.GetFaults(new FaultRequest(noToken)), "Parameter EntityId is required"),
-            (() => packs.GetAll(new PacksRequest(p) { EntityId = "E1" }), "Parameter CountryCode is required"),
-            (() => supplies.GetAll(new SupplyRequest(p)), "Parameter CountryCode is required"),
-            (() => ratings.GetRatingConfiguration(new RatingConfigurationRequest(p)), "Parameter CountryCode is required"),
-            (() => ratings.GetServiceRating(new ServiceRatingRequest(p)), "Parameter RateId is required"),
-            (() => ratings.AddServiceRating(new AddServiceRatingRequest(p) { ServiceId = "S1" }), "Parameter Rate should be more than zero"),
-            (() => search.SearchEmployee(new SearchEmployeeRequest(p)), "Parameter Employee is required"),
-            (() => search.SearchFleet(new SearchFleetRequest(p)), "Parameter Code or parameter Plate is required"),
+            (() => packs.GetAll(new PacksRequest(parameters) { EntityId = "E1" }), "Parameter CountryCode is required"),
+            (() => supplies.GetAll(new SupplyRequest(parameters)), "Parameter CountryCode is required"),
+            (() => ratings.GetRatingConfiguration(new RatingConfigurationRequest(parameters)), "Parameter CountryCode is required"),
+            (() => ratings.GetServiceRating(new ServiceRatingRequest(parameters)), "Parameter RateId is required"),
+            (() => ratings.AddServiceRating(new AddServiceRatingRequest(parameters) { ServiceId = "S1" }), "Parameter Rate should be more than zero"),
+            (() => search.SearchEmployee(new SearchEmployeeRequest(parameters)), "Parameter Employee is required"),
+            (() => search.SearchFleet(new SearchFleetRequest(parameters)), "Parameter Code or parameter Plate is required"),
             (() => search.GetPicture(new EmployeeImageRequest(noToken) { EmployeeId = "1" }), "Parameter Token is required"),
-            (() => search.GetSignature(new EmployeeImageRequest(p)), "Parameter EmployeeId is required"),
-            (() => orders.GetAll(new OrdersRequest(p) { ServicePointId = "SP1", LowerLimit = 1, UpperLimit = 0 }), "Parameter UpperLimit should not be 0"),
-            (() => orders.GetDeliveryOrder(new OrderRequest(p)), "Parameter ServiceId is required"),
-            (() => orders.AddTechnicalAssistanceOrder(new AddTechnicalAssistanceOrderRequest(p) { ServicePointId = "SP1", UserName = "u", CountryCode = "ES" }), "Parameter FaultDescription is required"),
-            (() => orders.AddSupplyOrder(new AddSupplyOrderRequest(p) { ServicePointId = "SP1", UserName = "u", CountryCode = "ES", Supplies = new[] { new SupplyDto() } }), "Parameter Quantity must be higher than 0"),
-            (() => orders.AddPickupOrder(new AddPickupOrderRequest(p) { ServicePointId = "SP1" }), "Parameter ServiceDate should be a valid date"),
-            (() => orders.AddDeliveryOrder(new AddDeliveryOrderRequest(p) { ServicePointId = "SP1", ServiceDate = DateTime.Today, UserName = "u", CountryCode = "ES" }), "Parameter Amounts should have at least one amount"),
-            (() => orders.CancelDeliveryExchangeOrder(new CancelOrderRequest(p) { ServiceId = "S1", CountryCode = "ES" }), "Parameter CancellationReasonId is required"),
-            (() => orders.CancelPickupOrder(new CancelOrderRequest(p) { ServiceId = "S1" }), "Parameter CountryCode is required"),
-            (() => orders.GetCancelReason(new CancelRequest(p)), "Parameter CountryCode is required"),
+            (() => search.GetSignature(new EmployeeImageRequest(parameters)), "Parameter EmployeeId is required"),
+            (() => orders.GetAll(new OrdersRequest(parameters) { ServicePointId = "SP1", LowerLimit = 1, UpperLimit = 0 }), "Parameter UpperLimit should not be 0"),
+            (() => orders.GetDeliveryOrder(new OrderRequest(parameters)), "Parameter ServiceId is required"),
+            (() => orders.AddTechnicalAssistanceOrder(new AddTechnicalAssistanceOrderRequest(parameters) { ServicePointId = "SP1", UserName = "u", CountryCode = "ES" }), "Parameter FaultDescription is required"),
+            (() => orders.AddSupplyOrder(new AddSupplyOrderRequest(parameters) { ServicePointId = "SP1", UserName = "u", CountryCode = "ES", Supplies = new[] { new SupplyDto() } }), "Parameter Quantity must be higher than 0"),
+            (() => orders.AddPickupOrder(new AddPickupOrderRequest(parameters) { ServicePointId = "SP1" }), "Parameter ServiceDate should be a valid date"),
+            (() => orders.AddDeliveryOrder(new AddDeliveryOrderRequest(parameters) { ServicePointId = "SP1", ServiceDate = DateTime.Today, UserName = "u", CountryCode = "ES" }), "Parameter Amounts should have at least one amount"),
+            (() => orders.CancelDeliveryExchangeOrder(new CancelOrderRequest(parameters) { ServiceId = "S1", CountryCode = "ES" }), "Parameter CancellationReasonId is required"),
+            (() => orders.CancelPickupOrder(new CancelOrderRequest(parameters) { ServiceId = "S1" }), "Parameter CountryCode is required"),
+            (() => orders.GetCancelReason(new CancelRequest(parameters)), "Parameter CountryCode is required"),
         };
 
         foreach (var (call, message) in cases)
